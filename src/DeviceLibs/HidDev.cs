@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+
+namespace DT_171H.DeviceLibs
+{
+    public class HidDev
+    {
+        public static bool hidConnect = false;
+
+
+        public MainForm mf;
+        public List<HIDInfoSet> devlist;
+
+        public void  LoadHIDDev()
+        {
+            devlist = HIDDeviceManager.GetInfoSets(false);
+        }
+
+        /// <summary>
+        /// Returns the first device whose Pid equals piv and Vid equals vid, or null when none
+        /// match; devlist must be loaded by LoadHIDDev first.
+        /// </summary>
+        public HIDInfoSet getHIDforID(short piv, short vid)
+        {
+            for (int i = 0; i < devlist.Count; i++)
+            {
+
+                if (devlist[i].Pid == piv && devlist[i].Vid == vid)
+                {
+                    hidConnect = true;
+                    // A new MainForm is created on each match, not reused.
+                    mf = new MainForm();
+                    mf.changeState();
+                   
+                    return devlist[i];
+                }
+            }
+            return null;
+        }
+    }
+}
