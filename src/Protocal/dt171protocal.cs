@@ -15,6 +15,7 @@ namespace DT_171H.Protocal
            DateTime dt2 = System.Convert.ToDateTime(dateStr2);   
            int intResult = System.DateTime.Compare(dt1, dt2);
            if(intResult > 0) {
+               isBigger = true;
                msg = "t1:(" + dateStr1 + ")大于t2(" + dateStr2 + ")";
            }
            if(intResult == 0) {
