@@ -71,6 +71,7 @@ namespace LoggerSetup.Tests
                 Assert.Equal(9, DT_171H.Properties.Settings.Default.sameple_rate);
                 Assert.Equal(25.5m, DT_171H.Properties.Settings.Default.temp_low_alarm);
                 Assert.Equal(2, DT_171H.Properties.Settings.Default.p_short);
+                Assert.Equal("en-US", DT_171H.Properties.Settings.Default.DefaultLanguage);
             });
         }
 

@@ -67,7 +67,13 @@ namespace LoggerSetup.Tests
 
         Ui(bool withLogger)
         {
-            DT_171H.Properties.Settings.Default.Reset();
+            // Each test starts as on a new machine: no saved settings.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories).Where(f => f.Contains("LoggerSetup.Tests")))
+            {
+                File.Delete(file);
+            }
+            DT_171H.Properties.Settings.Default.Reload();
             Console.SetOut(output);
             Application.ThreadException += OnThreadException;
             FilteredDeviceList devices = new FilteredDeviceList();
