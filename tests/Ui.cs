@@ -68,7 +68,7 @@ namespace LoggerSetup.Tests
         Ui(bool withLogger)
         {
             // Each test starts as on a new machine: no saved settings.
-            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            string data = Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).FullName;
             foreach (string file in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories).Where(f => f.Contains("LoggerSetup.Tests")))
             {
                 File.Delete(file);
