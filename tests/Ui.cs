@@ -103,7 +103,7 @@ namespace LoggerSetup.Tests
         /// </summary>
         public bool InDialog(Action<downLoadSetting> steps)
         {
-            bool closed = false;
+            bool closing = false, closedBySteps = false;
             EventHandler open = null;
             open = (s, e) =>
             {
@@ -113,7 +113,7 @@ namespace LoggerSetup.Tests
                     return;
                 }
                 robot.Tick -= open;
-                dialog.FormClosing += (sender, args) => closed = true;
+                dialog.FormClosing += (sender, args) => closing = true;
                 dialog.BeginInvoke((Action)(() =>
                 {
                     try
@@ -124,10 +124,10 @@ namespace LoggerSetup.Tests
                     {
                         error = error ?? ex;
                     }
-                    if (!closed)
+                    closedBySteps = closing;
+                    if (!closing)
                     {
                         dialog.Close();
-                        closed = false;
                     }
                 }));
             };
@@ -137,7 +137,7 @@ namespace LoggerSetup.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
-            return closed;
+            return closedBySteps;
         }
 
         /// <summary>Answers message boxes and the report-name dialog by clicking their buttons.</summary>
