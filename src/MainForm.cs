@@ -28,6 +28,7 @@ namespace DT_171H
         private void MainForm_Load(object sender, EventArgs e)
         {
             HidDev dev = new HidDev();
+            dev.mf = this;
             dev.LoadHIDDev();
             devlist = dev.devlist;
             hiddev = dev.getHIDforID(LoggerPid, LoggerVid);

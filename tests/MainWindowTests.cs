@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DT_171H;
+using DT_171H.DeviceLibs;
 using Xunit;
 
 namespace LoggerSetup.Tests
@@ -14,6 +15,16 @@ namespace LoggerSetup.Tests
                 Assert.NotNull(ui.Main.hiddev);
                 Assert.Equal(MainForm.LoggerPid, ui.Main.hiddev.Pid);
                 Assert.Single(ui.Main.devlist);
+                Assert.Equal("Logger connected", Ui.Get<Label>(ui.Main, "lbl_state").Text);
+
+                // A later lookup updates the main window it is given, not a new hidden one.
+                HidDev.hidConnect = false;
+                ui.Main.changeState();
+                HidDev dev = new HidDev();
+                dev.mf = ui.Main;
+                dev.LoadHIDDev();
+                Assert.NotNull(dev.getHIDforID(MainForm.LoggerPid, MainForm.LoggerVid));
+                Assert.Same(ui.Main, dev.mf);
                 Assert.Equal("Logger connected", Ui.Get<Label>(ui.Main, "lbl_state").Text);
             });
         }

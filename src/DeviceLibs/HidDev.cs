@@ -17,7 +17,7 @@ namespace DT_171H.DeviceLibs
 
         /// <summary>
         /// Returns the first device whose Pid equals piv and Vid equals vid, or null when none
-        /// match; devlist must be loaded by LoadHIDDev first.
+        /// match; devlist must be loaded by LoadHIDDev and mf set first.
         /// </summary>
         public HIDInfoSet getHIDforID(short piv, short vid)
         {
@@ -27,8 +27,7 @@ namespace DT_171H.DeviceLibs
                 if (devlist[i].Pid == piv && devlist[i].Vid == vid)
                 {
                     hidConnect = true;
-                    // A new MainForm is created on each match, not reused.
-                    mf = new MainForm();
+                    // mf is the main window that asked for the lookup.
                     mf.changeState();
                    
                     return devlist[i];
