@@ -1069,9 +1069,10 @@ namespace DT_171H
             }
             // Delay comes from the combo text, not its index, and only the low 8 bits are kept.
             buffer[57] = (byte)(int.Parse(this.cb_delay.Text.ToString()) & 0xff);
-            // txt_loggerID_KeyPress limits typing to digits; empty text makes int.Parse throw.
+            // txt_loggerID_KeyPress limits typing to digits; empty text is sent as 0.
             // intToBytes keeps the low 16 bits, so 70000 is sent as 4464, bytes 70 11.
-            int id_ = int.Parse(this.txt_loggerID.Text.ToString());
+            int id_;
+            int.TryParse(this.txt_loggerID.Text.ToString(), out id_);
             byte[] loggerid = intToBytes(id_);
             buffer[58] = loggerid[0];
             buffer[59] = loggerid[1];
@@ -1394,15 +1395,15 @@ namespace DT_171H
                         decimal d = (decimal)v;
 
                         // Assigning Value raises the low/high ValueChanged handlers, which act on
-                        // the new value while the other box still holds the old unit.
-                        numericUpDown_temp_low.Value = d;
-
+                        // the new value while the other box still holds the old unit; both values
+                        // rise here, so high is set first and low never passes the old high.
                         float temp3 = (float)numericUpDown_temp_high.Value * 1.8f;
                         double temp4 = temp3 + 32;
                         double v2 = Double.Parse(temp4.ToString("0.0"));
                         decimal d2 = (decimal)v2;
 
                         numericUpDown_temp_high.Value = d2;
+                        numericUpDown_temp_low.Value = d;
                         comTempState = 1;
                     }
 

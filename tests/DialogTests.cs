@@ -32,14 +32,16 @@ namespace LoggerSetup.Tests
             Ui.Run(true, ui => ui.InDialog(dialog =>
             {
                 ComboBox unit = Ui.Get<ComboBox>(dialog, "comboBox_tempUnit");
+                Box(dialog, "temp_high").Value = 30m;
+                Box(dialog, "temp_low").Value = 25m;
                 unit.SelectedIndex = 0;
-                Assert.Equal(32m, Box(dialog, "temp_low").Value);
-                Assert.Equal(104m, Box(dialog, "temp_high").Value);
+                Assert.Equal(77m, Box(dialog, "temp_low").Value);
+                Assert.Equal(86m, Box(dialog, "temp_high").Value);
                 Box(dialog, "temp_low").Value = -10m;
                 Assert.Equal(-4m, Box(dialog, "temp_low").Value);
                 unit.SelectedIndex = 1;
                 Assert.Equal(-20m, Box(dialog, "temp_low").Value);
-                Assert.Equal(40m, Box(dialog, "temp_high").Value);
+                Assert.Equal(30m, Box(dialog, "temp_high").Value);
                 Box(dialog, "temp_high").Value = 90m;
                 Assert.Equal(70m, Box(dialog, "temp_high").Value);
                 Box(dialog, "temp_low").Value = 70m;
