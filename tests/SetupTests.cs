@@ -72,6 +72,10 @@ namespace LoggerSetup.Tests
                 Assert.Equal(25.5m, DT_171H.Properties.Settings.Default.temp_low_alarm);
                 Assert.Equal(2, DT_171H.Properties.Settings.Default.p_short);
                 Assert.Equal("en-US", DT_171H.Properties.Settings.Default.DefaultLanguage);
+
+                // An empty logger ID is sent as 0.
+                Assert.True(ui.InDialog(dialog => Ui.Get<Button>(dialog, "button_setup").PerformClick()));
+                Assert.Equal(0, BitConverter.ToInt16(ui.Packet(0x11), 58));
             });
         }
 
