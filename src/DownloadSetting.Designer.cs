@@ -168,7 +168,7 @@ namespace DT_171H
             resources.ApplyResources(this.checkP, "checkP");
             this.checkP.Name = "checkP";
             this.checkP.UseVisualStyleBackColor = true;
-            this.checkP.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkP.CheckedChanged += new System.EventHandler(this.checkP_CheckedChanged);
             // 
             // groupP
             // 

@@ -856,9 +856,9 @@ namespace DT_171H
                             buffer[48] = (byte)(dt_.Minute);
                             buffer[49] = (byte)(dt_.Second);
                             System.DateTime dtstop = System.Convert.ToDateTime(dateTimePicker_stop.Text.ToString());
-                            byte[] start_year1 = this.intToBytes(dtstop.Year);
-                            buffer[50] = start_year1[0];
-                            buffer[51] = start_year1[1];
+                            byte[] stop_year = this.intToBytes(dtstop.Year);
+                            buffer[50] = stop_year[0];
+                            buffer[51] = stop_year[1];
                             buffer[52] = (byte)(dtstop.Month);
                             buffer[53] = (byte)(dtstop.Day);
                             buffer[54] = (byte)(dtstop.Hour);
@@ -1267,7 +1267,7 @@ namespace DT_171H
 
         private int getLedinterval()
         {		
-  			int getLedinterval = 60 ;
+  			int interval = 60 ;
   			foreach(Control item in this.groupBox_other.Controls)
             {
                 if (item.GetType() == new RadioButton().GetType())
@@ -1277,7 +1277,7 @@ namespace DT_171H
                     {
                         try
                         {
-                            getLedinterval = int.Parse(rb.Name.Split('_')[1]);
+                            interval = int.Parse(rb.Name.Split('_')[1]);
                             break;
                         }
                         catch
@@ -1288,7 +1288,7 @@ namespace DT_171H
                     }
                 }
             }
-            return getLedinterval;
+            return interval;
         }  
         private void comboBox_dateFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1746,10 +1746,7 @@ namespace DT_171H
             }
         }
 
-        /// <summary>
-        /// Wired to checkP in the designer; it enables the pressure limit group.
-        /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkP_CheckedChanged(object sender, EventArgs e)
         {
             if (this.checkP.Checked)
             {

@@ -77,15 +77,15 @@ namespace LoggerSetup.Tests
         [Fact]
         public void ResetFrameAndDateComparison()
         {
-            Assert.Equal(new byte[] { 0x03, 0x02, 0x01, 0x2C, 0, 0 }, dt171protocal.aaaa(300));
+            Assert.Equal(new byte[] { 0x03, 0x02, 0x01, 0x2C, 0, 0 }, dt171protocal.getResetCommand(300));
 
             dt171protocal p = new dt171protocal();
             string msg = null;
-            Assert.True(p.CompanyDate("2026-12-18 10:00:01", "2026-12-18 10:00:00", ref msg));
+            Assert.True(p.CompareDate("2026-12-18 10:00:01", "2026-12-18 10:00:00", ref msg));
             Assert.Contains("大于", msg);
-            Assert.False(p.CompanyDate("2026-12-18 10:00:00", "2026-12-18 10:00:00", ref msg));
+            Assert.False(p.CompareDate("2026-12-18 10:00:00", "2026-12-18 10:00:00", ref msg));
             Assert.Contains("等于", msg);
-            Assert.False(p.CompanyDate("2026-01-01", "2026-12-18", ref msg));
+            Assert.False(p.CompareDate("2026-01-01", "2026-12-18", ref msg));
             Assert.Contains("小于", msg);
         }
     }

@@ -16,15 +16,15 @@ namespace DT_171H.DeviceLibs
         }
 
         /// <summary>
-        /// Returns the first device whose Pid equals piv and Vid equals vid, or null when none
+        /// Returns the first device whose Pid equals pid and Vid equals vid, or null when none
         /// match; devlist must be loaded by LoadHIDDev and mf set first.
         /// </summary>
-        public HIDInfoSet getHIDforID(short piv, short vid)
+        public HIDInfoSet getHIDforID(short pid, short vid)
         {
             for (int i = 0; i < devlist.Count; i++)
             {
 
-                if (devlist[i].Pid == piv && devlist[i].Vid == vid)
+                if (devlist[i].Pid == pid && devlist[i].Vid == vid)
                 {
                     hidConnect = true;
                     // mf is the main window that asked for the lookup.

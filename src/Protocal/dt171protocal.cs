@@ -6,7 +6,7 @@ namespace DT_171H.Protocal
     public class dt171protocal
     {   
         //比较此dateStr1是否大于dateStr2
-              public bool CompanyDate(string dateStr1, string dateStr2,ref string msg)        
+              public bool CompareDate(string dateStr1, string dateStr2,ref string msg)        
        {   
 //          实例化日期，判断   
            bool isBigger = false;
@@ -207,7 +207,7 @@ namespace DT_171H.Protocal
        }
 
        //通过复位指令
-       public static byte[] aaaa(int num) {
+       public static byte[] getResetCommand(int num) {
 
             // BitConverter gives the platform's byte order, little-endian on Windows, and the
             // reverse makes it big-endian. count[2] and count[3] are then the high and low bytes
