@@ -114,7 +114,7 @@ namespace DT_171H
                 = getTimeDes(getTimeToSec(comboBox_sampleRate.SelectedItem.ToString()) * int.Parse(lbl_record_max.Text));
             // Reads the picker's Text rather than Value, so it relies on the custom format set in
             // Load and the invariant culture set in the constructor.
-            start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());           //得到开始时间 
+            start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text);           //得到开始时间 
             stop_dt = (start_dt.AddSeconds(stopMaxNumber));                                 //获取到结束时间 
 
             // Caps the stop picker so the user cannot choose a stop time later than the device
@@ -139,7 +139,7 @@ namespace DT_171H
             dateTimePicker_stop.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             // stopMaxNumber has not yet been set by a timer tick here, so the stop text equals the
             // start plus whatever the public field already holds.
-            start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());          //得到开始时间 
+            start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text);          //得到开始时间 
             stop_dt = (start_dt.AddSeconds(stopMaxNumber));                                 //获取到结束时间 
             this.dateTimePicker_stop.Text = stop_dt.ToString(this.dateformat);
             // Enables the pickers from the start mode before it is loaded from settings; the later
@@ -171,8 +171,7 @@ namespace DT_171H
             this.cb_delay.SelectedIndex = Properties.Settings.Default.start_delay;
             // For a saved mode 2 or 3, the change handler also resets the start picker to the
             // current time.
-            int m = Properties.Settings.Default.start_mode;
-            this.cb_startmode.SelectedIndex = m;
+            this.cb_startmode.SelectedIndex = Properties.Settings.Default.start_mode;
             // The CheckedChanged handlers enable or disable the matching limit group boxes.
             this.checkBox_temp.Checked = Properties.Settings.Default.enable_h_l_alarm;
             this.checkBox_hum.Checked = Properties.Settings.Default.enable_hum_alarm;
@@ -288,7 +287,7 @@ namespace DT_171H
             foreach (Control item in this.groupBox_other.Controls)
             {
                 // Exact type match: controls derived from RadioButton are skipped.
-                if (item.GetType() == new RadioButton().GetType())
+                if (item.GetType() == typeof(RadioButton))
                 {
                     RadioButton rb = item as RadioButton;
                     // Text such as "10s" splits at 's' into "10", so 10 / 5 - 1 = 1; a 5 s button
@@ -476,28 +475,28 @@ namespace DT_171H
             }
             // Texts default to ASCII bytes, where the encoder turns any non-ASCII character into
             // '?'; an empty owner or location becomes two zero bytes instead.
-            byte[] owner = new byte[2];
-            byte[] location = new byte[2];
-            byte[] title = new byte[2];
-            byte[] values = new byte[2];
-            if (this.txt_owner.Text.ToString() == "")
+            byte[] owner;
+            byte[] location;
+            byte[] title;
+            byte[] values;
+            if (this.txt_owner.Text == "")
             {
                 owner = new byte[2];
             }
             else
             {
-                owner = Encoding.ASCII.GetBytes(this.txt_owner.Text.ToString());
+                owner = Encoding.ASCII.GetBytes(this.txt_owner.Text);
             }
-            if (this.txt_location.Text.ToString() == "")
+            if (this.txt_location.Text == "")
             {
                 location = new byte[2];
             }
             else
-                location = Encoding.ASCII.GetBytes(this.txt_location.Text.ToString());
+                location = Encoding.ASCII.GetBytes(this.txt_location.Text);
             // Title and value are encoded even when empty; a zero-length array makes their copy
             // loops write nothing.
-            title = Encoding.ASCII.GetBytes(this.rxt_title.Text.ToString());
-            values = Encoding.ASCII.GetBytes(this.rxt_value.Text.ToString());
+            title = Encoding.ASCII.GetBytes(this.rxt_title.Text);
+            values = Encoding.ASCII.GetBytes(this.rxt_value.Text);
             
                
            
@@ -534,20 +533,20 @@ namespace DT_171H
                     case 5://Chinese
                         
                         buffer1[2] = 0x10;
-                        owner = Encoding.GetEncoding("GBK").GetBytes(this.txt_owner.Text.ToString());
-                        location = Encoding.GetEncoding("GBK").GetBytes(this.txt_location.Text.ToString());
-                        title = Encoding.GetEncoding("GBK").GetBytes(this.rxt_title.Text.ToString());
-                        values = Encoding.GetEncoding("GBK").GetBytes(this.rxt_value.Text.ToString());
+                        owner = Encoding.GetEncoding("GBK").GetBytes(this.txt_owner.Text);
+                        location = Encoding.GetEncoding("GBK").GetBytes(this.txt_location.Text);
+                        title = Encoding.GetEncoding("GBK").GetBytes(this.rxt_title.Text);
+                        values = Encoding.GetEncoding("GBK").GetBytes(this.rxt_value.Text);
 
 
                         break;
                     case 6://Japan
                         
                         buffer1[2] = 0x11;
-                        owner = Encoding.GetEncoding("shift_jis").GetBytes(this.txt_owner.Text.ToString());
-                        location = Encoding.GetEncoding("shift_jis").GetBytes(this.txt_location.Text.ToString());
-                        title = Encoding.GetEncoding("shift_jis").GetBytes(this.rxt_title.Text.ToString());
-                        values = Encoding.GetEncoding("shift_jis").GetBytes(this.rxt_value.Text.ToString());
+                        owner = Encoding.GetEncoding("shift_jis").GetBytes(this.txt_owner.Text);
+                        location = Encoding.GetEncoding("shift_jis").GetBytes(this.txt_location.Text);
+                        title = Encoding.GetEncoding("shift_jis").GetBytes(this.rxt_title.Text);
+                        values = Encoding.GetEncoding("shift_jis").GetBytes(this.rxt_value.Text);
 
                         break;
                     case 7:
@@ -560,7 +559,7 @@ namespace DT_171H
                
                 for (int i = 0; i < pdfname.Length; i++)
                 {
-                    buffer1[i + 3] = (byte)pdfname[i];
+                    buffer1[i + 3] = pdfname[i];
                 }
                 // Copies owner bytes into the 0x12 packet after the name field.
                 for (int i = 0; i < owner.Length; i++)
@@ -617,7 +616,7 @@ namespace DT_171H
                 buffer1[1] = 0x14;
                 for (int i = 0; i < location.Length; i++)
                 {
-                    buffer1[i + 2] = (byte)location[i];
+                    buffer1[i + 2] = location[i];
                 }
                 HIDDeviceManager.send(form.hiddev.MyHandle, buffer1);
                  msg = new byte[64];
@@ -642,7 +641,7 @@ namespace DT_171H
                 buffer1[1] = 0x15;
                 for (int i = 0; i < title.Length; i++)
                 {
-                    buffer1[i + 2] = (byte)title[i];
+                    buffer1[i + 2] = title[i];
                 }
                 HIDDeviceManager.send(form.hiddev.MyHandle, buffer1);
                  msg = new byte[64];
@@ -673,7 +672,7 @@ namespace DT_171H
                     {
                         break;
                     }
-                    buffer1[i + 2] = (byte)values[i];
+                    buffer1[i + 2] = values[i];
                 }
                 HIDDeviceManager.send(form.hiddev.MyHandle, buffer1);
                  msg = new byte[64];
@@ -765,7 +764,7 @@ namespace DT_171H
             // value.
             foreach (Control item in this.groupBox_other.Controls)
             {
-                if (item.GetType() == new RadioButton().GetType())
+                if (item.GetType() == typeof(RadioButton))
                 {
                     RadioButton rb = item as RadioButton;
                     int n = int.Parse(rb.Text.Split('s')[0]) / 5 - 1;
@@ -810,13 +809,9 @@ namespace DT_171H
             buffer[12] = tmp[2];
             buffer[13] = tmp[3];
           
-            string LEDintervalstr = cb_led.Text.ToString();
-            
             // cb_led text must be a plain integer or int.Parse throws; the byte cast keeps its low
             // 8 bits.
-            int x = int.Parse(LEDintervalstr);
-            
-            buffer[14] = (byte)(x);
+            buffer[14] = (byte)int.Parse(cb_led.Text);
 
             // Byte 15 is the start-mode index 0..4; no selection (-1) falls to 0. Modes 2 and 3
             // add the start time at 43..49 (year as 2 bytes low first, then month, day, hour,
@@ -832,7 +827,7 @@ namespace DT_171H
                             break;
                         case 2:
                             buffer[15] =2; 
-                            System.DateTime dt = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());
+                            System.DateTime dt = System.Convert.ToDateTime(dateTimePicker_start.Text);
 
                             byte[] start_year = this.intToBytes(dt.Year);
                             buffer[43] = start_year[0];
@@ -846,7 +841,7 @@ namespace DT_171H
                         case 3:
                             buffer[15] =3;
 
-                            System.DateTime dt_ = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());
+                            System.DateTime dt_ = System.Convert.ToDateTime(dateTimePicker_start.Text);
                             byte[] start_year_ = this.intToBytes(dt_.Year);
                             buffer[43] = start_year_[0];
                             buffer[44] = start_year_[1];
@@ -855,7 +850,7 @@ namespace DT_171H
                             buffer[47] = (byte)(dt_.Hour);
                             buffer[48] = (byte)(dt_.Minute);
                             buffer[49] = (byte)(dt_.Second);
-                            System.DateTime dtstop = System.Convert.ToDateTime(dateTimePicker_stop.Text.ToString());
+                            System.DateTime dtstop = System.Convert.ToDateTime(dateTimePicker_stop.Text);
                             byte[] stop_year = this.intToBytes(dtstop.Year);
                             buffer[50] = stop_year[0];
                             buffer[51] = stop_year[1];
@@ -874,29 +869,22 @@ namespace DT_171H
                     }
 
             // Byte 16 is a flag set: bit 0 LED alarm, bit 1 temperature, bit 2 humidity, bit 3
-            // pressure. Each clear uses the complement mask (-2 = 0xFE, -3 = 0xFD, -5 = 0xFB, -9 =
-            // 0xF7). Example: LED alarm and humidity checked gives 0b0101 = 5.
-            int temp=0;
+            // pressure. Each clear uses the complement mask. Example: LED alarm and humidity
+            // checked gives 0b0101 = 5.
             //track flags
             if (this.checkBox_led_alarm.Checked)
             {
-                temp = 1;
-                byte tmp1 = (byte)(temp);
-                buffer[16] |= tmp1;
+                buffer[16] |= 0x01;
                 //alert flags
             }
             else
             {
-                temp = -2;
-                byte tmp1 = (byte)(temp);
-                buffer[16] &= tmp1;
+                buffer[16] &= 0xFE;
             }
 
             if (this.checkBox_temp.Checked)
             {
-                temp = 2;
-                byte tmp1 = (byte)(temp);
-                buffer[16] |= tmp1;
+                buffer[16] |= 0x02;
                 // Limits are sent ×100 as 16-bit little-endian in the unit shown, which byte 29
                 // names. Example: 25.5 gives 2550, bytes F6 09; -10.0 gives -1000, whose low 16
                 // bits give 18 FC.
@@ -913,15 +901,11 @@ namespace DT_171H
             }
             else
             {
-                temp = -3;
-                byte tmp1 = (byte)(temp);
-                buffer[16] &= tmp1;
+                buffer[16] &= 0xFD;
             }
             if (this.checkBox_hum.Checked)
             {
-                temp = 4;
-                byte tmp1 = (byte)(temp);
-                buffer[16] |= tmp1; 
+                buffer[16] |= 0x04; 
 
                 // Humidity limits ×100 at 21..24; 60.0 gives 6000, bytes 70 17.
                 int a = System.Convert.ToInt32(this.numericUpDown_hum_low.Value * 100);
@@ -937,17 +921,13 @@ namespace DT_171H
             }
             else
             {
-                temp = -5;
-                byte tmp1 = (byte)(temp);
-                buffer[16] &= tmp1;
+                buffer[16] &= 0xFB;
             }
 
             //压力
             if (this.checkP.Checked)
             {
-                temp = 8;
-                byte tmp1 = (byte)(temp);
-                buffer[16] |= tmp1;
+                buffer[16] |= 0x08;
 
                 // Scale per pressure unit index: 0 ×1, 1 ×10, 2 ×100. Example: 29.5 in index 2
                 // gives 2950, bytes 86 0B. Convert.ToInt32 rounds half to even, so in index 0
@@ -978,15 +958,13 @@ namespace DT_171H
             }
             else
             {
-                temp = -9;
-                byte tmp1 = (byte)(temp);
-                buffer[16] &= tmp1;
+                buffer[16] &= 0xF7;
 
                 //压力载入的是0
-                buffer[25] =(byte)0; 
-                buffer[26] = (byte)0;
-                buffer[27] = (byte)0;
-                buffer[28] = (byte)0;
+                buffer[25] = 0;
+                buffer[26] = 0;
+                buffer[27] = 0;
+                buffer[28] = 0;
             }
 
             // Temperature unit code: index 0 sends 0x01, anything else 0x00; readDevicesSetting
@@ -1068,11 +1046,11 @@ namespace DT_171H
                 buffer[42] = 02;
             }
             // Delay comes from the combo text, not its index, and only the low 8 bits are kept.
-            buffer[57] = (byte)(int.Parse(this.cb_delay.Text.ToString()) & 0xff);
+            buffer[57] = (byte)(int.Parse(this.cb_delay.Text) & 0xff);
             // txt_loggerID_KeyPress limits typing to digits; empty text is sent as 0.
             // intToBytes keeps the low 16 bits, so 70000 is sent as 4464, bytes 70 11.
             int id_;
-            int.TryParse(this.txt_loggerID.Text.ToString(), out id_);
+            int.TryParse(this.txt_loggerID.Text, out id_);
             byte[] loggerid = intToBytes(id_);
             buffer[58] = loggerid[0];
             buffer[59] = loggerid[1];
@@ -1162,7 +1140,7 @@ namespace DT_171H
             Properties.Settings.Default.hum_low_alarm = this.numericUpDown_hum_low.Value;
             foreach (Control item in this.groupBox_other.Controls)
             {
-                if (item.GetType() == new RadioButton().GetType())
+                if (item.GetType() == typeof(RadioButton))
                 {
                     RadioButton rb = item as RadioButton;
                     int n = int.Parse(rb.Text.Split('s')[0]) / 5 - 1;
@@ -1196,11 +1174,11 @@ namespace DT_171H
             {
                 float low = (float)numericUpDown_temp_low.Value;           //get max and min temp limit  and satisfy the demand of
                 low = low - 32;                                                //2-wire. change it into celsius
-                float low_cel = low / (float)(1.8);
+                float low_cel = low / 1.8f;
                 int low_int = (int)(low_cel * 100);                      //to be compytable with the 2-wire,should *100
                 float high = (float)numericUpDown_temp_high.Value;
                 high = high - 32;
-                float high_cel = high / (float)(1.8);
+                float high_cel = high / 1.8f;
                 int high_int = (int)(high_cel * 100);
                 alert.temp_low_alarm = low_int;                                //translate finished. //1E92
                 alert.temp_high_alarm = high_int;//1E94
@@ -1270,7 +1248,7 @@ namespace DT_171H
   			int interval = 60 ;
   			foreach(Control item in this.groupBox_other.Controls)
             {
-                if (item.GetType() == new RadioButton().GetType())
+                if (item.GetType() == typeof(RadioButton))
                 {
                     RadioButton rb = item as RadioButton;
                     if (rb.Checked)
@@ -1454,7 +1432,7 @@ namespace DT_171H
             {
                 if (low < (-4))
                 {
-                    numericUpDown_temp_low.Value = (decimal)-4;
+                    numericUpDown_temp_low.Value = -4;
                 }
             }
             // Uses low as read before any clamp above; assigning Value inside this handler raises
@@ -1521,7 +1499,6 @@ namespace DT_171H
             form.ShowDialog();
             this.txt_pdfname.Text = form.name_text;
             this.pdfname=form.name_bytes;
-            this.txt_pdfname.Text =form.name_text;
         }
 
         private void txt_owner_KeyPress(object sender, KeyPressEventArgs e)
@@ -1656,8 +1633,8 @@ namespace DT_171H
         {
             if (this.cb_startmode.SelectedIndex == 3)
             {
-                DateTime start = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());
-                DateTime stop = System.Convert.ToDateTime(dateTimePicker_stop.Text.ToString());
+                DateTime start = System.Convert.ToDateTime(dateTimePicker_start.Text);
+                DateTime stop = System.Convert.ToDateTime(dateTimePicker_stop.Text);
                 int compare = DateTime.Compare(start, stop);
 
                 if (compare < 0)
@@ -1666,7 +1643,7 @@ namespace DT_171H
                 }
                 else
                 {
-                    start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());          //得到开始时间 
+                    start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text);          //得到开始时间 
                     stop_dt = (start_dt.AddSeconds(stopMaxNumber));                                 //获取到结束时间 
                     // Setting Text raises this handler again; with a positive stopMaxNumber the
                     // second pass finds stop after start and does nothing.
@@ -1682,8 +1659,8 @@ namespace DT_171H
         /// </summary>
         private void dateTimePicker_start_ValueChanged(object sender, EventArgs e)
         {
-            DateTime start = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());
-            DateTime stop = System.Convert.ToDateTime(dateTimePicker_stop.Text.ToString());
+            DateTime start = System.Convert.ToDateTime(dateTimePicker_start.Text);
+            DateTime stop = System.Convert.ToDateTime(dateTimePicker_stop.Text);
             DateTime now = System.DateTime.Now;
             if (this.cb_startmode.SelectedIndex == 2)
             {
@@ -1715,7 +1692,7 @@ namespace DT_171H
                 else
                 {
 
-                    start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text.ToString());          //得到开始时间 
+                    start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text);          //得到开始时间 
                     stop_dt = (start_dt.AddSeconds(stopMaxNumber));
                 }
             }

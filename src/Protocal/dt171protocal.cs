@@ -38,28 +38,22 @@ namespace DT_171H.Protocal
         }
         //获取实时数据中的温度值
         public static float getRealDataTemp(byte byteLow, byte byteHight) {
-            float Temp = Single.MinValue;
             // The value is unsigned little-endian in hundredths, so it is never negative. For
             // example, low=0xC4, high=0x09 gives 2500, which returns 25.00.
-            Temp =  byteHight*256 + byteLow ;
-            return Temp/100;
+            return (byteHight*256 + byteLow) / 100f;
         }
 
         //获取实时数据中两位低高位的值
         public static float getLowHightBitData(byte blow, byte bhight)
         {
-            float getInt = Single.MinValue;
-            getInt = bhight*256+blow;
-            return getInt;
+            return bhight*256+blow;
 
         }
         //获取实时数据中4位低高位的值
         public static float getLowHight4BitData(byte blow1, byte blow2, byte bhight1,byte bhight2) {
-            float getInt = Single.MinValue;
             // Bytes are little-endian, lowest first. For example, blow1=0x10, blow2=0x0E,
             // bhight1=0, bhight2=0 gives 0x0E10 = 3600.
-            getInt = bhight2 * 256 * 256 * 256 + bhight1 * 256 * 256 + blow2 * 256 + blow1;
-            return getInt;
+            return bhight2 * 256 * 256 * 256 + bhight1 * 256 * 256 + blow2 * 256 + blow1;
         }
         
         //从低字节开始转换字符串为字节的高字节和低字节
