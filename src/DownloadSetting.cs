@@ -135,8 +135,8 @@ namespace DT_171H
             // supplies the device name and the HID handle used below.
             MainForm frs = (MainForm)this.Owner;
             this.txt_owner.LostFocus += new EventHandler(this.txt_owner_LostFocus);
-            dateTimePicker_start.CustomFormat = "yyyy-MM-dd HH:mm:ss";
-            dateTimePicker_stop.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+            dateTimePicker_start.CustomFormat = dateformat;
+            dateTimePicker_stop.CustomFormat = dateformat;
             // stopMaxNumber has not yet been set by a timer tick here, so the stop text equals the
             // start plus whatever the public field already holds.
             start_dt = System.Convert.ToDateTime(dateTimePicker_start.Text);          //得到开始时间 
@@ -571,7 +571,7 @@ namespace DT_171H
                 HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
                 // 18 is 0x12, the sub-command just sent; a mismatch reports "2-12" and carries on.
-                if (msg[0] == 63 && msg[1] == 3 && msg[4] == 18)
+                if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 18)
                 {
 
                     Console.WriteLine("set 0x12 success");
@@ -595,7 +595,7 @@ namespace DT_171H
                      msg = new byte[64];
                     HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
-                    if (msg[0] == 63 && msg[1] == 3 && msg[4] == 19)
+                    if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 19)
                     {
                      
                         Console.WriteLine("set 0x13 success");
@@ -622,7 +622,7 @@ namespace DT_171H
                  msg = new byte[64];
                 HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
-                if (msg[0] == 63 && msg[1] == 3 && msg[4] == 20)
+                if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 20)
                 {
 
                     Console.WriteLine("set 0x14 success");
@@ -647,7 +647,7 @@ namespace DT_171H
                  msg = new byte[64];
                 HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
-                if (msg[0] == 63 && msg[1] == 3 && msg[4] == 21)
+                if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 21)
                 {
 
                     Console.WriteLine("set 0x15 success");
@@ -678,7 +678,7 @@ namespace DT_171H
                  msg = new byte[64];
                 HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
-                if (msg[0] == 63 && msg[1] == 3 && msg[4] == 22)
+                if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 22)
                 {
 
                     Console.WriteLine("set 0x16 success");
@@ -708,7 +708,7 @@ namespace DT_171H
                 HIDDeviceManager.Read(form.hiddev.MyHandle, ref msg);
 
                 // Only this last acknowledgement sets the result returned to button_setup_Click.
-                if (msg[0] == 63 && msg[1] == 3 && msg[4] == 23)
+                if (msg[0] == AppString.pkgHead && msg[1] == 3 && msg[4] == 23)
                 {
 
                
@@ -1507,7 +1507,7 @@ namespace DT_171H
             // Accepts ASCII letters, digits, Backspace (8), space (32), '$' (36), '@' (64), '~'
             // (126), '!' (33), '^' (94), '#', '&', '。', '-', '_' and '.'; Handled = true drops
             // every other key.
-            if ((e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 65 && e.KeyChar <= 90) || (e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == (char)8 || e.KeyChar == 32 || e.KeyChar == 36 || e.KeyChar == 64 || e.KeyChar == 126 || e.KeyChar == 33 || e.KeyChar == 94 || e.KeyChar == '#' || e.KeyChar == '&' || e.KeyChar == '。' || e.KeyChar == '-' || e.KeyChar == '_' || e.KeyChar == '.')
+            if ((e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 65 && e.KeyChar <= 90) || (e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == (char)Keys.Back || e.KeyChar == 32 || e.KeyChar == 36 || e.KeyChar == 64 || e.KeyChar == 126 || e.KeyChar == 33 || e.KeyChar == 94 || e.KeyChar == '#' || e.KeyChar == '&' || e.KeyChar == '。' || e.KeyChar == '-' || e.KeyChar == '_' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }
@@ -1521,7 +1521,7 @@ namespace DT_171H
         {
             // Same character set as the owner box, so the location fits the ASCII encoding used
             // for non-CJK languages.
-            if ((e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 65 && e.KeyChar <= 90) || (e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == (char)8 || e.KeyChar == 32 || e.KeyChar == 36 || e.KeyChar == 64 || e.KeyChar == 126 || e.KeyChar == 33 || e.KeyChar == 94 || e.KeyChar == '#' || e.KeyChar == '&' || e.KeyChar == '。' || e.KeyChar == '-' || e.KeyChar == '_' || e.KeyChar == '.')
+            if ((e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 65 && e.KeyChar <= 90) || (e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == (char)Keys.Back || e.KeyChar == 32 || e.KeyChar == 36 || e.KeyChar == 64 || e.KeyChar == 126 || e.KeyChar == 33 || e.KeyChar == 94 || e.KeyChar == '#' || e.KeyChar == '&' || e.KeyChar == '。' || e.KeyChar == '-' || e.KeyChar == '_' || e.KeyChar == '.')
             {
                 e.Handled = false;
             }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using HidSharp;
 using DT_171H;
+using DT_171H.Protocal;
 
 namespace LoggerStandIn
 {
@@ -59,7 +60,7 @@ namespace LoggerStandIn
             Console.WriteLine("logger <- {0:X2}: {1}", command, BitConverter.ToString(packet).Replace("-", " "));
 
             byte[] reply = new byte[65];
-            reply[1] = 63;
+            reply[1] = AppString.pkgHead;
             if (command == 0x21)
             {
                 logger.configuration.CopyTo(reply, 2);

@@ -93,7 +93,7 @@ namespace DT_171H.Protocal
 
         //判断设置指令的字符是否返回正确（旧版）
         public static bool isPassedSetting(byte[] rbyte) {
-            if((rbyte.Length > 5) && (((rbyte[0] == 63) && (rbyte[1] == 3)) && (((rbyte[2] == 0) && (rbyte[3] == 0)) && (rbyte[4] == 3)))) {
+            if((rbyte.Length > 5) && (((rbyte[0] == AppString.pkgHead) && (rbyte[1] == 3)) && (((rbyte[2] == 0) && (rbyte[3] == 0)) && (rbyte[4] == 3)))) {
                 return true;
             }
             return false;
@@ -101,7 +101,7 @@ namespace DT_171H.Protocal
 
         //判断设置指令的字符是否返回正确（新版）
         public static bool isPassedNewSetting(byte[] rbyte) {
-            if((rbyte.Length > 5) && (((rbyte[0] == 63) && (rbyte[1] == 3)) && (((rbyte[2] == 0) && (rbyte[3] == 0)) && (rbyte[4] == 17)))) {
+            if((rbyte.Length > 5) && (((rbyte[0] == AppString.pkgHead) && (rbyte[1] == 3)) && (((rbyte[2] == 0) && (rbyte[3] == 0)) && (rbyte[4] == 17)))) {
                 return true;
             }
             return false;
@@ -131,7 +131,7 @@ namespace DT_171H.Protocal
         
         //获取下载时返回来得总值
         public static int getPkgSum(byte[] byteStr) {
-            if((byteStr.Length > 9) && ((((byteStr[0] == 63) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
+            if((byteStr.Length > 9) && ((((byteStr[0] == AppString.pkgHead) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
                 // The sample count is little-endian in bytes 7-8. This returns 0 when the frame is
                 // too short or is not a download header.
                 return (int)getLowHightBitData(byteStr[7], byteStr[8]);
@@ -141,7 +141,7 @@ namespace DT_171H.Protocal
 
          //获取下载的时间的间隔
         public static  float getSamplesInterval(byte[] byteStr) {
-            if((byteStr.Length > 12) && ((((byteStr[0] == 63) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
+            if((byteStr.Length > 12) && ((((byteStr[0] == AppString.pkgHead) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
                 // The interval is a 4-byte little-endian value in bytes 9-12. It returns 0 when
                 // the header does not match.
                 return getLowHight4BitData(byteStr[9], byteStr[10], byteStr[11], byteStr[12]);
@@ -152,7 +152,7 @@ namespace DT_171H.Protocal
 
         //获取下载的开始时间
         public static DateTime getSamplesDateTime(byte[] byteStr) {
-            if((byteStr.Length > 32) && ((((byteStr[0] == 63) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
+            if((byteStr.Length > 32) && ((((byteStr[0] == AppString.pkgHead) && (byteStr[1] == 31)) && (byteStr[2] == 0)) && ((byteStr[3] == 0) && (byteStr[4] == 4)))) {
                 // Bytes 25-26 hold the year as a little-endian value, and bytes 27-31 hold month,
                 // day, hour, minute and second. DateTime.Parse reads this text with the current
                 // culture and throws if the fields do not form a valid date.
