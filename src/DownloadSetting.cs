@@ -888,13 +888,13 @@ namespace DT_171H
                 // Limits are sent ×100 as 16-bit little-endian in the unit shown, which byte 29
                 // names. Example: 25.5 gives 2550, bytes F6 09; -10.0 gives -1000, whose low 16
                 // bits give 18 FC.
-                int c = System.Convert.ToInt32(this.numericUpDown_temp_low.Value * 100);
-                int d = System.Convert.ToInt32(this.numericUpDown_temp_high.Value * 100);
-                byte[] tmp_byte = intToBytes(c);
+                int low = System.Convert.ToInt32(this.numericUpDown_temp_low.Value * 100);
+                int high = System.Convert.ToInt32(this.numericUpDown_temp_high.Value * 100);
+                byte[] tmp_byte = intToBytes(low);
                 buffer[17] = tmp_byte[0];
                 buffer[18] = tmp_byte[1];
 
-                tmp_byte = intToBytes(d);
+                tmp_byte = intToBytes(high);
                 buffer[19] = tmp_byte[0];
                 buffer[20] = tmp_byte[1];
 
@@ -908,13 +908,13 @@ namespace DT_171H
                 buffer[16] |= 0x04; 
 
                 // Humidity limits ×100 at 21..24; 60.0 gives 6000, bytes 70 17.
-                int a = System.Convert.ToInt32(this.numericUpDown_hum_low.Value * 100);
-                int b = System.Convert.ToInt32(this.numericUpDown_hum_high.Value * 100);
-                byte[] tmp_byte = intToBytes(a);
+                int low = System.Convert.ToInt32(this.numericUpDown_hum_low.Value * 100);
+                int high = System.Convert.ToInt32(this.numericUpDown_hum_high.Value * 100);
+                byte[] tmp_byte = intToBytes(low);
                 buffer[21] = tmp_byte[0];
                 buffer[22] = tmp_byte[1];
 
-                tmp_byte = intToBytes(b);
+                tmp_byte = intToBytes(high);
                 buffer[23] = tmp_byte[0];
                 buffer[24] = tmp_byte[1];
 
@@ -946,13 +946,13 @@ namespace DT_171H
                         coe = 100;
                         break;
                 }
-                int e = System.Convert.ToInt32(this.numericUpDown_P_low.Value * coe);
-                int f = System.Convert.ToInt32(this.numericUpDown_P_high.Value * coe);
-                byte[] tmp_byte = intToBytes(e);
+                int low = System.Convert.ToInt32(this.numericUpDown_P_low.Value * coe);
+                int high = System.Convert.ToInt32(this.numericUpDown_P_high.Value * coe);
+                byte[] tmp_byte = intToBytes(low);
                 buffer[25] = tmp_byte[0];
                 buffer[26] = tmp_byte[1];
 
-               tmp_byte = intToBytes(f);
+               tmp_byte = intToBytes(high);
                 buffer[27] = tmp_byte[0];
                 buffer[28] = tmp_byte[1];
             }
