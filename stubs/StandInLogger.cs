@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using HidSharp;
 using DT_171H;
-using DT_171H.Protocal;
 
 namespace LoggerStandIn
 {
@@ -60,7 +59,7 @@ namespace LoggerStandIn
             Console.WriteLine("logger <- {0:X2}: {1}", command, BitConverter.ToString(packet).Replace("-", " "));
 
             byte[] reply = new byte[65];
-            reply[1] = AppString.pkgHead;
+            reply[1] = 63;
             if (command == 0x21)
             {
                 logger.configuration.CopyTo(reply, 2);
